@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using System.Xml;
 using Ralnonor.Social.SocialServer.Contracts.Entities;
+using Ralnonor.Trading.PlatrofmServer.Common.Entities;
 using Xunit;
 
 namespace Backend.Tests
@@ -17,6 +18,7 @@ namespace Backend.Tests
     {
         [Theory]
         [InlineData(typeof(JsonResponseBase))]
+        [InlineData(typeof(OpenPosition))]
         public void EveryDataContractOfTheAssemblyRoundTrips(Type typeOfAssembly)
         {
             var contracts = typeOfAssembly.Assembly.GetTypes()

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using Ralnonor.Trading.PlatrofmServer.Common.Entities;
 using Ralnonor.Trading.PlatrofmServer.Common.Events;
 using Theseus.Common.Public.Logging;
-using Theseus.Common.Public.Threading;
 using System.ServiceModel;
 using Ralnonor.Trading.PlatrofmServer.Common.Entities.Charts;
 using Theseus.Common.Public.Utilities;
@@ -284,6 +284,252 @@ namespace Ralnonor.Trading.PlatrofmServer.Common.Services.Trading
         }
 
         #endregion ITradingServerCallback interface
+
+        #region ITradingServerCallback asynchronous interface
+
+        /// <summary>
+        /// Each Begin runs the synchronous handler of the same name, so the same event fires, and
+        /// returns an already completed result; End rethrows what the handler threw.
+        /// </summary>
+        IAsyncResult ITradingServerCallback.BeginOnPositionOpened(OpenPosition position, AsyncCallback callback, object asyncState)
+        {
+            return RunCompleted(c => c.OnPositionOpened(position), callback, asyncState);
+        }
+
+        void ITradingServerCallback.EndOnPositionOpened(IAsyncResult result)
+        {
+            Finish(result);
+        }
+
+        IAsyncResult ITradingServerCallback.BeginOnPendingOrderPlaced(PendingOrder pendingOrder, AsyncCallback callback, object asyncState)
+        {
+            return RunCompleted(c => c.OnPendingOrderPlaced(pendingOrder), callback, asyncState);
+        }
+
+        void ITradingServerCallback.EndOnPendingOrderPlaced(IAsyncResult result)
+        {
+            Finish(result);
+        }
+
+        IAsyncResult ITradingServerCallback.BeginOnPendingOrderDeleted(string userID, int pendingOrderID, AsyncCallback callback, object asyncState)
+        {
+            return RunCompleted(c => c.OnPendingOrderDeleted(userID, pendingOrderID), callback, asyncState);
+        }
+
+        void ITradingServerCallback.EndOnPendingOrderDeleted(IAsyncResult result)
+        {
+            Finish(result);
+        }
+
+        IAsyncResult ITradingServerCallback.BeginOnPendingOrderExpired(string userID, int pendingOrderID, AsyncCallback callback, object asyncState)
+        {
+            return RunCompleted(c => c.OnPendingOrderExpired(userID, pendingOrderID), callback, asyncState);
+        }
+
+        void ITradingServerCallback.EndOnPendingOrderExpired(IAsyncResult result)
+        {
+            Finish(result);
+        }
+
+        IAsyncResult ITradingServerCallback.BeginOnOpenPositionDeleted(string userID, int orderID, AsyncCallback callback, object asyncState)
+        {
+            return RunCompleted(c => c.OnOpenPositionDeleted(userID, orderID), callback, asyncState);
+        }
+
+        void ITradingServerCallback.EndOnOpenPositionDeleted(IAsyncResult result)
+        {
+            Finish(result);
+        }
+
+        IAsyncResult ITradingServerCallback.BeginOnUserBalanceChanged(string userID, double balance, double usedMargin, AsyncCallback callback, object asyncState)
+        {
+            return RunCompleted(c => c.OnUserBalanceChanged(userID, balance, usedMargin), callback, asyncState);
+        }
+
+        void ITradingServerCallback.EndOnUserBalanceChanged(IAsyncResult result)
+        {
+            Finish(result);
+        }
+
+        IAsyncResult ITradingServerCallback.BeginOnOpenPositionChanged(OpenPosition position, AsyncCallback callback, object asyncState)
+        {
+            return RunCompleted(c => c.OnOpenPositionChanged(position), callback, asyncState);
+        }
+
+        void ITradingServerCallback.EndOnOpenPositionChanged(IAsyncResult result)
+        {
+            Finish(result);
+        }
+
+        IAsyncResult ITradingServerCallback.BeginOnOpenPositionsChanged(IList<OpenPosition> positions, AsyncCallback callback, object asyncState)
+        {
+            return RunCompleted(c => c.OnOpenPositionsChanged(positions), callback, asyncState);
+        }
+
+        void ITradingServerCallback.EndOnOpenPositionsChanged(IAsyncResult result)
+        {
+            Finish(result);
+        }
+
+        IAsyncResult ITradingServerCallback.BeginOnUserMarginStatusChanged(string userID, Enums.MarginStatusType marginStatusType, AsyncCallback callback, object asyncState)
+        {
+            return RunCompleted(c => c.OnUserMarginStatusChanged(userID, marginStatusType), callback, asyncState);
+        }
+
+        void ITradingServerCallback.EndOnUserMarginStatusChanged(IAsyncResult result)
+        {
+            Finish(result);
+        }
+
+        IAsyncResult ITradingServerCallback.BeginOnUsersMarginStatusChanged(IEnumerable<UserMarginStatus> usersMargin, AsyncCallback callback, object asyncState)
+        {
+            return RunCompleted(c => c.OnUsersMarginStatusChanged(usersMargin), callback, asyncState);
+        }
+
+        void ITradingServerCallback.EndOnUsersMarginStatusChanged(IAsyncResult result)
+        {
+            Finish(result);
+        }
+
+        IAsyncResult ITradingServerCallback.BeginOnPositionClosed(ClosedPosition position, AsyncCallback callback, object asyncState)
+        {
+            return RunCompleted(c => c.OnPositionClosed(position), callback, asyncState);
+        }
+
+        void ITradingServerCallback.EndOnPositionClosed(IAsyncResult result)
+        {
+            Finish(result);
+        }
+
+        IAsyncResult ITradingServerCallback.BeginOnInstrumentInfoChanged(InstrumentInfo instrumentInfo, InstrumentInfo oldInstrumentInfo, AsyncCallback callback, object asyncState)
+        {
+            return RunCompleted(c => c.OnInstrumentInfoChanged(instrumentInfo, oldInstrumentInfo), callback, asyncState);
+        }
+
+        void ITradingServerCallback.EndOnInstrumentInfoChanged(IAsyncResult result)
+        {
+            Finish(result);
+        }
+
+        IAsyncResult ITradingServerCallback.BeginOnGroupInfoChanged(string groupName, AsyncCallback callback, object asyncState)
+        {
+            return RunCompleted(c => c.OnGroupInfoChanged(groupName), callback, asyncState);
+        }
+
+        void ITradingServerCallback.EndOnGroupInfoChanged(IAsyncResult result)
+        {
+            Finish(result);
+        }
+
+        IAsyncResult ITradingServerCallback.BeginOnDailyInstrumentInfoChanged(DailyInstrumentInfo dailyInstrumentInfo, AsyncCallback callback, object asyncState)
+        {
+            return RunCompleted(c => c.OnDailyInstrumentInfoChanged(dailyInstrumentInfo), callback, asyncState);
+        }
+
+        void ITradingServerCallback.EndOnDailyInstrumentInfoChanged(IAsyncResult result)
+        {
+            Finish(result);
+        }
+
+        IAsyncResult ITradingServerCallback.BeginReset(AsyncCallback callback, object asyncState)
+        {
+            return RunCompleted(c => c.Reset(), callback, asyncState);
+        }
+
+        void ITradingServerCallback.EndReset(IAsyncResult result)
+        {
+            Finish(result);
+        }
+
+        IAsyncResult ITradingServerCallback.BeginResetUsers(string[] users, AsyncCallback callback, object asyncState)
+        {
+            return RunCompleted(c => c.ResetUsers(users), callback, asyncState);
+        }
+
+        void ITradingServerCallback.EndResetUsers(IAsyncResult result)
+        {
+            Finish(result);
+        }
+
+        IAsyncResult ITradingServerCallback.BeginOnChartBarsAdded(ChartKey chartKey, IList<ChartBar> bars, AsyncCallback callback, object asyncState)
+        {
+            return RunCompleted(c => c.OnChartBarsAdded(chartKey, bars), callback, asyncState);
+        }
+
+        void ITradingServerCallback.EndOnChartBarsAdded(IAsyncResult result)
+        {
+            Finish(result);
+        }
+
+        IAsyncResult ITradingServerCallback.BeginOnUserCreditChanged(string userID, double credit, AsyncCallback callback, object asyncState)
+        {
+            return RunCompleted(c => c.OnUserCreditChanged(userID, credit), callback, asyncState);
+        }
+
+        void ITradingServerCallback.EndOnUserCreditChanged(IAsyncResult result)
+        {
+            Finish(result);
+        }
+
+        IAsyncResult ITradingServerCallback.BeginOnTrendsUpdated(IList<TrendData> trendData, AsyncCallback callback, object asyncState)
+        {
+            return RunCompleted(c => c.OnTrendsUpdated(trendData), callback, asyncState);
+        }
+
+        void ITradingServerCallback.EndOnTrendsUpdated(IAsyncResult result)
+        {
+            Finish(result);
+        }
+
+        IAsyncResult ITradingServerCallback.BeginOnConnectionToMetatraderEstablished(AsyncCallback callback, object asyncState)
+        {
+            return RunCompleted(c => c.OnConnectionToMetatraderEstablished(), callback, asyncState);
+        }
+
+        void ITradingServerCallback.EndOnConnectionToMetatraderEstablished(IAsyncResult result)
+        {
+            Finish(result);
+        }
+
+        IAsyncResult ITradingServerCallback.BeginOnActiveUserSessionsNeeded(AsyncCallback callback, object asyncState)
+        {
+            return RunCompleted(c => c.OnActiveUserSessionsNeeded(), callback, asyncState);
+        }
+
+        void ITradingServerCallback.EndOnActiveUserSessionsNeeded(IAsyncResult result)
+        {
+            Finish(result);
+        }
+
+        /// <summary>
+        /// Runs one handler at once on the calling thread; a handler's exception is kept in the
+        /// result for End, as the asynchronous pattern expects.
+        /// </summary>
+        IAsyncResult RunCompleted(Action<ITradingServerCallback> handler, AsyncCallback callback, object asyncState)
+        {
+            var completion = new TaskCompletionSource<object>(asyncState);
+            try
+            {
+                handler(this);
+                completion.SetResult(null);
+            }
+            catch (Exception exception)
+            {
+                completion.SetException(exception);
+            }
+            if (callback != null)
+            {
+                callback(completion.Task);
+            }
+            return completion.Task;
+        }
+
+        static void Finish(IAsyncResult result)
+        {
+            ((Task)result).GetAwaiter().GetResult();
+        }
+
+        #endregion ITradingServerCallback asynchronous interface
 
         #region Event firing
 

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace Ralnonor.Trading.PlatrofmServer.Common.Entities
+{
+    [DataContract]
+    public class TradingServerInfo
+    {
+    }
+}

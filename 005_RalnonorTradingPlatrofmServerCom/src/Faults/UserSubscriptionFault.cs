@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace Ralnonor.Trading.PlatrofmServer.Common.Faults
+{
+    [DataContract]
+    public class UserSubscriptionFault
+    {
+    }
+}
