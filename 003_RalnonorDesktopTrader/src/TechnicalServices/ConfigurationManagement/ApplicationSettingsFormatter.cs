@@ -8,6 +8,7 @@ namespace Ralnonor.DesktopTrader.TechnicalServices.ConfigurationManagement
     using Ralnonor.DesktopTrader.Model._Shared.Enums;
     using Ralnonor.DesktopTrader.Model.Configuration;
     using Ralnonor.DesktopTrader.TechnicalServices.ConfigurationManagement.Specs.BrokerSettings;
+    using Ralnonor.Social.SocialServer.Contracts.Enums;
 
     /// <summary>
     /// Reads the embedded ApplicationSettings.config into an ApplicationSettings object; it does no

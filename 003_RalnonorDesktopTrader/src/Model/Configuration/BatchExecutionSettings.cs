@@ -1,0 +1,9 @@
+namespace Ralnonor.DesktopTrader.Model.Configuration
+{
+    public class BatchExecutionSettings
+    {
+        public int BatchSize { get; set; }
+
+        public int WaitBeteenBathchesInMillSec { get; set; }
+    }
+}

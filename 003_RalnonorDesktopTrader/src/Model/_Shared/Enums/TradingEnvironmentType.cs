@@ -1,0 +1,8 @@
+namespace Ralnonor.DesktopTrader.Model._Shared.Enums
+{
+    public enum TradingEnvironmentType
+    {
+        Demo,
+        Live
+    }
+}

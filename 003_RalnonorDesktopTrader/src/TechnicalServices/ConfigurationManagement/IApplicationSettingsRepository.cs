@@ -1,0 +1,11 @@
+using Ralnonor.DesktopTrader.Model.Configuration;
+
+namespace Ralnonor.DesktopTrader.TechnicalServices.ConfigurationManagement
+{
+    internal interface IApplicationSettingsRepository
+    {
+        ApplicationSettings GetApplicationSettings();
+
+        BrokerSettings GetBrokerSettings();
+    }
+}

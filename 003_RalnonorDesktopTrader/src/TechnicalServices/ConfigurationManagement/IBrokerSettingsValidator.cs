@@ -1,0 +1,9 @@
+using Ralnonor.DesktopTrader.Model.Configuration;
+
+namespace Ralnonor.DesktopTrader.TechnicalServices.ConfigurationManagement
+{
+    internal interface IBrokerSettingsValidator
+    {
+        bool IsValid(BrokerSettings brokerSettings);
+    }
+}

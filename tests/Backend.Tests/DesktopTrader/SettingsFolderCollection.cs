@@ -1,0 +1,9 @@
+using Xunit;
+
+namespace Backend.Tests.DesktopTrader
+{
+    [CollectionDefinition(SettingsFolder.Collection, DisableParallelization = true)]
+    public class SettingsFolderCollection
+    {
+    }
+}
