@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace DesktopTraderControls.Example
+{
+    public partial class App : Application
+    {
+    }
+}
