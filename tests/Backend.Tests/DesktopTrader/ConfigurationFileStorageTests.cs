@@ -1,5 +1,4 @@
 using Ralnonor.DesktopTrader.Model.Configuration;
-using Ralnonor.DesktopTrader.TechnicalServices.ConfigurationManagement;
 using Xunit;
 
 namespace Backend.Tests.DesktopTrader
@@ -20,7 +19,7 @@ namespace Backend.Tests.DesktopTrader
                 broker.Element("BrokerName").Value = "Broker On Disk";
                 folder.Write("BrokerSettings.config", broker.ToString());
 
-                var repository = new ApplicationSettingsRepository(new ConfigurationFileStorage(), new BrokerSettingsValidationService(), new ApplicationSettingsValidationService());
+                var repository = folder.Repository();
                 var network = repository.GetApplicationSettings().NetworkConnection;
 
                 Assert.Equal(7, network.ConnectionAttemptsCount);
