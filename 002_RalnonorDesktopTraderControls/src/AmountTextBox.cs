@@ -397,7 +397,7 @@ namespace Ralnonor.DesktopTrader.Controls
             // row for the nearer lower step.
             if (rest % 1 != 0)
                 rest++;
-            m_scrolllBar.Value = m_scrolllBar.Maximum - (int)rest;
+            m_scrolllBar.Value = m_scrolllBar.Maximum - (double)decimal.Truncate(rest);
         }
 
         private void MainWindowMouseDownEvent(object sender, MouseButtonEventArgs e)
@@ -457,7 +457,7 @@ namespace Ralnonor.DesktopTrader.Controls
 
             var intemsCount = m_listBoxSource.Count;
             int middle = intemsCount/2;
-            var numersToAssign = new List<decimal>(intemsCount);
+            var numersToAssign = new List<decimal?>(intemsCount);
             for(int i =0 ;i< intemsCount ;i++)
             {
                 numersToAssign.Add(0);
@@ -476,12 +476,12 @@ namespace Ralnonor.DesktopTrader.Controls
             for (int i = 0; i < m_listBoxSource.Count; i++)
             {
                 if (numersToAssign[i] > MaxValue || numersToAssign[i] < MinValue)
-                    numersToAssign[i] = -1;
+                    numersToAssign[i] = null;
             }
 
             for (int i = 0; i < intemsCount; i++)
             {
-                m_listBoxSource[i] = numersToAssign[i] >= 0 ? numersToAssign[i].ToString(m_listItemStringFormat) : string.Empty;
+                m_listBoxSource[i] = numersToAssign[i].HasValue ? numersToAssign[i].Value.ToString(m_listItemStringFormat) : string.Empty;
             }
 
             IndexToBold = middle;
@@ -595,15 +595,17 @@ namespace Ralnonor.DesktopTrader.Controls
                 m_textBox.SelectionStart = m_textBox.Text.Length;
                 return;
             }
-            // A backspace over a group separator also removes the digit in front of it, because
-            // the separator alone would only be inserted again by the reformatting.
-            if (textChange.RemovedLength == 1 && textChange.AddedLength == 0)
+            // A backspace over a group separator also removes the digit in front of it, and a
+            // delete the digit after it, because the separator alone would only be inserted again
+            // by the reformatting.
+            if (textChange.RemovedLength == 1 && textChange.AddedLength == 0 && textChange.Offset < m_oldValueInString.Length)
             {
                 char oldchar = m_oldValueInString[textChange.Offset];
                 if (oldchar.Equals(numberGroupSeparator))
                 {
-                    m_textBox.Text = m_textBox.Text.Remove(textChange.Offset - 1, 1);
-                    m_textBox.SelectionStart = textChange.Offset - 1;
+                    int digitOffset = Keyboard.IsKeyDown(Key.Delete) ? textChange.Offset : textChange.Offset - 1;
+                    m_textBox.Text = m_textBox.Text.Remove(digitOffset, 1);
+                    m_textBox.SelectionStart = digitOffset;
                     return;
                 }
             }

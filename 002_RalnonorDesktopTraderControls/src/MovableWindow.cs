@@ -12,6 +12,7 @@ namespace Ralnonor.DesktopTrader.Controls {
         /// </summary>
         private const int WmMoving = 0x0216;
         private readonly MovableTabControl m_parent;
+        private readonly Window m_mainWindow;
         private HwndSource m_hwndSrc;
         private HwndSourceHook m_hwndSrcHook;
         private bool m_mainClosed = false;
@@ -28,8 +29,9 @@ namespace Ralnonor.DesktopTrader.Controls {
             Loaded += OnLoaded;
             Unloaded += OnUnloaded;
             // Floating windows close with the main window; m_mainClosed then keeps the parent from
-            // being told.
-            Application.Current.MainWindow.Closed += OnMainWindowClosed;
+            // being told. OnClosed removes the handler again.
+            m_mainWindow = Application.Current.MainWindow;
+            m_mainWindow.Closed += OnMainWindowClosed;
         }
 
         static MovableWindow() {
@@ -97,6 +99,7 @@ namespace Ralnonor.DesktopTrader.Controls {
         }
 
         protected override void OnClosed(EventArgs e) {
+            m_mainWindow.Closed -= OnMainWindowClosed;
             if (!m_mainClosed && m_reportClosed) {
                 m_parent.OnWindowClose(this);
             }
