@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ServiceModel.Description;
 using Ralnonor.Trading.PlatrofmServer.Common.Services.Management;
 using Ralnonor.Trading.PlatrofmServer.Common.Services.Trading;
@@ -17,6 +18,15 @@ namespace Backend.Tests.TradingPlatformServerCommon
             Assert.Equal(typeof(ITradingServerCallback), trading.CallbackContractType);
             Assert.Equal(typeof(IManagementServiceCallback), management.CallbackContractType);
             Assert.NotNull(management.Operations.Find("GetLogMessages"));
+        }
+
+        [Fact]
+        public void AsyncOnlyOperationKeepsItsFaultContracts()
+        {
+            var executeOrder = ContractDescription.GetContract(typeof(ITradingServer)).Operations.Find("ExecuteOrder");
+
+            Assert.Equal(new[] { "PositionDoesNotExistException", "TrackingServiceQueueFullFault", "TradingPlatformException" },
+                executeOrder.Faults.Select(f => f.DetailType.Name).OrderBy(n => n));
         }
     }
 }

@@ -60,13 +60,13 @@ namespace Ralnonor.Trading.PlatrofmServer.Common.Services.Trading
         /// sync form.
         /// </summary>
         [OperationContract(IsInitiating = false, IsTerminating = false, IsOneWay = false, AsyncPattern = true)]
+        [FaultContract(typeof(LoginException))]
+        [ServiceKnownType(typeof(LoginFailureReason))]
         IAsyncResult BeginVerifyPassword(string userID, string password, AsyncCallback callback, object state);
         /// <summary>
         /// The known type lets LoginFailureReason inside the fault detail deserialize on the
         /// client.
         /// </summary>
-        [FaultContract(typeof(LoginException))]
-        [ServiceKnownType(typeof(LoginFailureReason))]
         void EndVerifyPassword(IAsyncResult asyncResult);
 
         /// <summary>
@@ -140,6 +140,9 @@ namespace Ralnonor.Trading.PlatrofmServer.Common.Services.Trading
 		/// <param name="state"></param>
 		/// <returns></returns>
 		[OperationContract(IsInitiating = false, IsTerminating = false, IsOneWay = false, AsyncPattern = true)]
+		[FaultContract(typeof(PositionDoesNotExistException))]
+		[FaultContract(typeof(TradingPlatformException))]
+		[FaultContract(typeof(TrackingServiceQueueFullFault))]
 		IAsyncResult BeginExecuteOrder(OrderExecutionRequest request, AsyncCallback callback, object state);
 
 		/// <summary>
@@ -147,9 +150,6 @@ namespace Ralnonor.Trading.PlatrofmServer.Common.Services.Trading
 		/// </summary>
 		/// <param name="asyncResult"></param>
 		/// <returns></returns>
-		[FaultContract(typeof(PositionDoesNotExistException))]
-		[FaultContract(typeof(TradingPlatformException))]
-		[FaultContract(typeof(TrackingServiceQueueFullFault))]
 		OrderExecutionResult EndExecuteOrder(IAsyncResult asyncResult);
 
 

@@ -55,30 +55,30 @@ namespace Ralnonor.Trading.PlatrofmServer.Common.Services.Trading
 		IList<PendingOrder> EndGetUserPendingOrders(IAsyncResult result);
 
 		[OperationContract(IsInitiating = false, IsTerminating = false, IsOneWay = false, AsyncPattern = true)]
+		[FaultContract(typeof(TradingPlatformException))]
 		IAsyncResult BeginPlacePendingOrder(PendingOrderExecutionRequest request, AsyncCallback callback, object asyncState);
 		/// <summary>
-		/// Fault contracts for async operations belong on the End method so the client can map the
-		/// fault detail.
+		/// Fault contracts for async operations belong on the Begin method, where WCF reads them, so
+		/// the client can map the fault detail.
 		/// </summary>
-		[FaultContract(typeof(TradingPlatformException))]
 		PendingOrderExecutionResult EndPlacePendingOrder(IAsyncResult result);
 
 		[OperationContract(IsInitiating = false, IsTerminating = false, IsOneWay = false, AsyncPattern = true)]
+		[FaultContract(typeof(OrderDoesNotExistException))]
 		IAsyncResult BeginDeletePendingOrder(int pendingOrderID, AsyncCallback callback, object asyncState);		
 		/// <summary>
 		/// A missing order is reported as this fault, not as a result code.
 		/// </summary>
-		[FaultContract(typeof(OrderDoesNotExistException))]
 		DeletePendingOrderResultType EndDeletePendingOrder(IAsyncResult result);
 
 		[OperationContract(IsInitiating = false, IsTerminating = false, IsOneWay = false, AsyncPattern = true)]
+		[FaultContract(typeof(TradingPlatformException))]
+		[FaultContract(typeof(OrderDoesNotExistException))]
 		IAsyncResult BeginUpdatePendingOrder(PendingOrderUpdateRequest request, AsyncCallback callback, object asyncState);
 		/// <summary>
 		/// Either fault may be raised, because the update checks that the order exists and
 		/// validates it.
 		/// </summary>
-		[FaultContract(typeof(TradingPlatformException))]
-		[FaultContract(typeof(OrderDoesNotExistException))]
 		PendingOrderExecutionResult EndUpdatePendingOrder(IAsyncResult result);
 
 		[OperationContract(IsInitiating = false, IsTerminating = false, IsOneWay = false, AsyncPattern = true)]
@@ -90,13 +90,13 @@ namespace Ralnonor.Trading.PlatrofmServer.Common.Services.Trading
 		IList<ClosedPosition> EndGetUserClosedPositions(IAsyncResult result);
 
 		[OperationContract(IsInitiating = false, IsTerminating = false, IsOneWay = false, AsyncPattern = true)]
+		[FaultContract(typeof(TradingPlatformException))]
+		[FaultContract(typeof(PositionDoesNotExistException))]
 		IAsyncResult BeginUpdateOpenPosition(OpenPositionUpdateRequest request, AsyncCallback callback, object asyncState);
 
 		/// <summary>
-		/// Only the async form of the update carries these faults on End; keep both forms in step.
+		/// The async form of the update carries these faults on Begin; keep both forms in step.
 		/// </summary>
-		[FaultContract(typeof(TradingPlatformException))]
-		[FaultContract(typeof(PositionDoesNotExistException))]
 		OrderExecutionResult EndUpdateOpenPosition(IAsyncResult result);
 
         /// <summary>
@@ -109,13 +109,13 @@ namespace Ralnonor.Trading.PlatrofmServer.Common.Services.Trading
 		AccountInfo EndGetUserAccountInfo(IAsyncResult result);
 
 		[OperationContract(IsInitiating = false, IsTerminating = false, IsOneWay = false, AsyncPattern = true)]
+		[FaultContract(typeof(NoConnectionToMetaTraderFault))]
 		IAsyncResult BeginGetTraderAccountInfo(string userID, AsyncCallback callback, object asyncState);
 
 		/// <summary>
 		/// Raised when the server has no connection to MetaTrader, so callers must handle it apart
 		/// from a general failure.
 		/// </summary>
-		[FaultContract(typeof(NoConnectionToMetaTraderFault))]
 		AccountInfo EndGetTraderAccountInfo(IAsyncResult result);
 
 		[OperationContract(IsInitiating = false, IsTerminating = false, IsOneWay = false, AsyncPattern = true)]
@@ -127,8 +127,8 @@ namespace Ralnonor.Trading.PlatrofmServer.Common.Services.Trading
 		IList<InstrumentInfo> EndGetAllInstruments(IAsyncResult result);
 		
 		[OperationContract(IsInitiating = false, IsTerminating = false, IsOneWay = false, AsyncPattern = true)]
-		IAsyncResult BeginGetPlatformInfo(AsyncCallback callback, object asyncState);
 		[FaultContract(typeof(NoConnectionToMetaTraderFault))]
+		IAsyncResult BeginGetPlatformInfo(AsyncCallback callback, object asyncState);
 		PlatformInfo EndGetPlatformInfo(IAsyncResult result);
 		
 		[OperationContract(IsInitiating = false, IsTerminating = false, IsOneWay = false, AsyncPattern = true)]
@@ -173,16 +173,16 @@ namespace Ralnonor.Trading.PlatrofmServer.Common.Services.Trading
 		/// Replaces the whole set of subscribed users instead of adding to it.
 		/// </summary>
 		[OperationContract(IsInitiating = false, IsTerminating = false, IsOneWay = false, AsyncPattern = true)]
+		[FaultContract(typeof(UserSubscriptionFault))]
 		IAsyncResult BeginSubscribeForUsersUpdates(IEnumerable<string> userIDs, AsyncCallback callback, object asyncState);
 		/// <summary>
 		/// Fault detail is UserSubscriptionFault; keep in step with SubscribeForUsersUpdates.
 		/// </summary>
-		[FaultContract(typeof(UserSubscriptionFault))]
 		void EndSubscribeForUsersUpdates(IAsyncResult result);
 
 		[OperationContract(IsInitiating = false, IsTerminating = false, IsOneWay = false, AsyncPattern = true)]
-		IAsyncResult BeginUnsubscribeFromUsersUpdates(IEnumerable<string> userIDs, AsyncCallback callback, object asyncState);
 		[FaultContract(typeof(UserUnsubscriptionFault))]
+		IAsyncResult BeginUnsubscribeFromUsersUpdates(IEnumerable<string> userIDs, AsyncCallback callback, object asyncState);
 		void EndUnsubscribeFromUsersUpdates(IAsyncResult result);
 
 		[OperationContract(IsInitiating = false, IsTerminating = false, IsOneWay = false, AsyncPattern = true)]

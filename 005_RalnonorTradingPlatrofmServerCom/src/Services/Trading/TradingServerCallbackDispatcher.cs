@@ -535,13 +535,12 @@ namespace Ralnonor.Trading.PlatrofmServer.Common.Services.Trading
 
         void FireActiveUserSessionsNeeded()
         {
-            // The event field is read twice, once for the null test and once for the call. Under
-            // ConcurrencyMode.Multiple, a subscriber removed between the two reads on another
-            // thread can leave the second read null; the same pattern repeats in every Fire method
-            // below.
+            // The call reads the event field again through ?.Invoke, so under
+            // ConcurrencyMode.Multiple a subscriber removed after the null test on another thread
+            // cannot make it throw; the same holds in every Fire method below.
             if (ActiveUserSessionsNeeded != null)
             {
-                ActiveUserSessionsNeeded(this, EventArgs.Empty);
+                ActiveUserSessionsNeeded?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -549,7 +548,7 @@ namespace Ralnonor.Trading.PlatrofmServer.Common.Services.Trading
         {
             if (ConnectionToMetatraderEstablished != null)
             {
-                ConnectionToMetatraderEstablished(this, args);
+                ConnectionToMetatraderEstablished?.Invoke(this, args);
             }
         }
 
@@ -559,7 +558,7 @@ namespace Ralnonor.Trading.PlatrofmServer.Common.Services.Trading
             {
                 // A fresh GroupInfoChangedEventArgs is built from e.GroupName, so subscribers
                 // never receive the instance passed in; only GroupName is carried over.
-                GroupInfoChanged(this, new GroupInfoChangedEventArgs(e.GroupName));
+                GroupInfoChanged?.Invoke(this, new GroupInfoChangedEventArgs(e.GroupName));
             }
         }
 
@@ -567,7 +566,7 @@ namespace Ralnonor.Trading.PlatrofmServer.Common.Services.Trading
         {
             if (TrendsUpdated != null)
             {
-                TrendsUpdated(this, trendsUpdatedEventArgs);
+                TrendsUpdated?.Invoke(this, trendsUpdatedEventArgs);
             }
         }
 
@@ -575,14 +574,14 @@ namespace Ralnonor.Trading.PlatrofmServer.Common.Services.Trading
         {
             if (UserCreditChanged != null)
             {
-                UserCreditChanged(this, userCreditEventArgs);
+                UserCreditChanged?.Invoke(this, userCreditEventArgs);
             }
         }
 
         void FireOpenPositionDeleted( OpenPositionDeletedEventArgs args )
         {
             if(OpenPositionDeleted != null) {
-                OpenPositionDeleted(this, args);
+                OpenPositionDeleted?.Invoke(this, args);
             }
         }
 
@@ -590,7 +589,7 @@ namespace Ralnonor.Trading.PlatrofmServer.Common.Services.Trading
         {
             if (OpenPositionUpdated != null)
             {
-                OpenPositionUpdated(this, args);
+                OpenPositionUpdated?.Invoke(this, args);
             }
         }
 
@@ -598,7 +597,7 @@ namespace Ralnonor.Trading.PlatrofmServer.Common.Services.Trading
         {
             if (OpenPositionPlaced != null)
             {
-                OpenPositionPlaced(this, args);
+                OpenPositionPlaced?.Invoke(this, args);
             }
         }
 
@@ -606,7 +605,7 @@ namespace Ralnonor.Trading.PlatrofmServer.Common.Services.Trading
         {
             if (OpenPositionsUpdated != null)
             {
-                OpenPositionsUpdated(this, args);
+                OpenPositionsUpdated?.Invoke(this, args);
             }
         }
 
@@ -614,42 +613,42 @@ namespace Ralnonor.Trading.PlatrofmServer.Common.Services.Trading
         {
             if (PositionClosed != null)
             {
-                PositionClosed(this, args);
+                PositionClosed?.Invoke(this, args);
             }
         }
 
         void FirePendingOrderPlaced( PendingOrderEventArgs args )
         {
             if(PendingOrderPlaced != null) {
-                PendingOrderPlaced(this, args);
+                PendingOrderPlaced?.Invoke(this, args);
             }
         }
 
         void FirePendingOrderDeleted( PendingOrderDeletedEventArgs args )
         {
             if(PendingOrderDeleted != null) {
-                PendingOrderDeleted(this, args);
+                PendingOrderDeleted?.Invoke(this, args);
             }
         }
 
         void FirePendingOrderExpired( PendingOrderExpiredEventArgs args )
         {
             if(PendingOrderExpired != null) {
-                PendingOrderExpired(this, args);
+                PendingOrderExpired?.Invoke(this, args);
             }
         }
 
         void FireInstrumentInfoChanged( InstrumentInfoChangedEventArgs args )
         {
             if(InstrumentInfoChanged != null) {
-                InstrumentInfoChanged(this, args);
+                InstrumentInfoChanged?.Invoke(this, args);
             }
         }
         
         void FireUserBalanceChanged( UserBalanceChangedEventArgs args )
         {
             if(UserBalanceChanged != null) {
-                UserBalanceChanged(this, args);
+                UserBalanceChanged?.Invoke(this, args);
             }
         }
 
@@ -657,7 +656,7 @@ namespace Ralnonor.Trading.PlatrofmServer.Common.Services.Trading
         {
             if (UserMarginStatusChanged != null)
             {
-                UserMarginStatusChanged(this, args);
+                UserMarginStatusChanged?.Invoke(this, args);
             }
         }
 
@@ -665,7 +664,7 @@ namespace Ralnonor.Trading.PlatrofmServer.Common.Services.Trading
         {
             if (UsersMarginStatusChanged != null)
             {
-                UsersMarginStatusChanged(this, args);
+                UsersMarginStatusChanged?.Invoke(this, args);
             }
         }
 
@@ -673,7 +672,7 @@ namespace Ralnonor.Trading.PlatrofmServer.Common.Services.Trading
         {
             if (ResetUsers != null)
             {
-                ResetUsers(this, args);
+                ResetUsers?.Invoke(this, args);
             }
         }
 
@@ -681,21 +680,21 @@ namespace Ralnonor.Trading.PlatrofmServer.Common.Services.Trading
         {
             if (Reset != null)
             {
-                Reset(this, args);
+                Reset?.Invoke(this, args);
             }
         }
 
         void FireChartBarsAdded( ChartBarsAddedEventArgs args )
         {
             if(ChartBarsAdded != null) {
-                ChartBarsAdded(this, args);
+                ChartBarsAdded?.Invoke(this, args);
             }
         }
 
         void FireDailyInstrumentInfoChanged( DailyInstrumentInfoChangedEventArgs args )
         {
             if(DailyInstrumentInfoChanged != null) {
-                DailyInstrumentInfoChanged(this, args);
+                DailyInstrumentInfoChanged?.Invoke(this, args);
             }
         }
 
