@@ -191,6 +191,7 @@ namespace Ralnonor.DesktopTrader.TechnicalServices.ConfigurationManagement
             }
             catch (Exception)
             {
+                defaultChartSettingsSettings.Clear();
                 defaultChartSettingsSettings.Add(new ChartSettings { Symbol = defaultInstrument, Periodicity = Periodicity.OneMinute });
                 defaultChartSettingsSettings.Add(new ChartSettings { Symbol = defaultInstrument, Periodicity = Periodicity.FiveMinutes });
             }
