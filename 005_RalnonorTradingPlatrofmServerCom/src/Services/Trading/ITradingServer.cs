@@ -64,8 +64,8 @@ namespace Ralnonor.Trading.PlatrofmServer.Common.Services.Trading
         [ServiceKnownType(typeof(LoginFailureReason))]
         IAsyncResult BeginVerifyPassword(string userID, string password, AsyncCallback callback, object state);
         /// <summary>
-        /// The known type lets LoginFailureReason inside the fault detail deserialize on the
-        /// client.
+        /// The known type on BeginVerifyPassword lets LoginFailureReason inside the fault detail
+        /// deserialize on the client.
         /// </summary>
         void EndVerifyPassword(IAsyncResult asyncResult);
 
