@@ -25,7 +25,7 @@ namespace Ralnonor.DesktopTrader.TechnicalServices.ConfigurationManagement
 
             // The result is not used to decide the return value; a failing validator signals by
             // throwing in OnSpecFailed.
-            bool isValid = m_applicationSettingsValidator.IsValid(applicationSettings);
+            m_applicationSettingsValidator.IsValid(applicationSettings);
             return applicationSettings;
         }
 
@@ -36,7 +36,7 @@ namespace Ralnonor.DesktopTrader.TechnicalServices.ConfigurationManagement
 
             // As with application settings, only an exception from the validator stops the broker
             // settings being returned.
-            bool isValid = m_brokerSettingsValidator.IsValid(brokerSettings);
+            m_brokerSettingsValidator.IsValid(brokerSettings);
             return brokerSettings;
         }
     }
