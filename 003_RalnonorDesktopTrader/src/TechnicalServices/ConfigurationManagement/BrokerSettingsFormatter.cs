@@ -132,8 +132,8 @@ namespace Ralnonor.DesktopTrader.TechnicalServices.ConfigurationManagement
             var brandingSettings = root.Element(BrokerBrandingSettingsSection);
             if (brandingSettings != null)
             {
-                string darkBrandColor = ValidateColor(brandingSettings.ParseString(DarkBrandColorName, defaultBrandingColor), "#52B5CC");
-                string lightBrandColor = ValidateColor(brandingSettings.ParseString(LightBrandColorName, defaultBrandingColor), "#52B5CC");
+                string darkBrandColor = ValidateColor(brandingSettings.ParseString(DarkBrandColorName, defaultBrandingColor), defaultBrandingColor());
+                string lightBrandColor = ValidateColor(brandingSettings.ParseString(LightBrandColorName, defaultBrandingColor), defaultBrandingColor());
 
                 return new BrandingSettings
                 {
@@ -283,7 +283,7 @@ namespace Ralnonor.DesktopTrader.TechnicalServices.ConfigurationManagement
             try
             {
                 var element = root.Elements().FirstOrDefault(x => x.Name == FavoriteInstrumentsName);
-                element.Elements().Where(x => x.Name == SymbolName).ToList().ForEach(x =>favoriteInstruments.Add(x.Value.ToString()));
+                element.Elements().Where(x => x.Name == SymbolName).ToList().ForEach(x =>favoriteInstruments.Add(x.Value));
             }
             catch (Exception exception)
             {
