@@ -45,17 +45,17 @@ namespace Ralnonor.DesktopTrader.TechnicalServices.ConfigurationManagement
         private const string TimeFrameName = "TimeFrame";
         private const string BatchSizeName = "BatchSize";
 
-        private const string WaitBeteenBathechsInMillSecName = "WaitBeteenBathchesInMillSec";
+        private const string WaitBeteenBathchesInMillSecName = "WaitBeteenBathchesInMillSec";
 
         public ApplicationSettings GetApplicationSettings(IConfigurationFileStorage configurationFileStorage)
         {
             // The stream is disposed when the settings have been read, so every section must be
             // parsed inside this block.
-            using (var storge = configurationFileStorage.Get(ApplicationSettingsFileName))
+            using (var storage = configurationFileStorage.Get(ApplicationSettingsFileName))
             {
                 // A missing resource or malformed XML both surface here as an
                 // ApplicationSettingsValidationException with XmlFileInvalid.
-                var document = TryLoad(storge);
+                var document = TryLoad(storage);
 
                 // Sections passed through Element may be null when absent; how the ParseX helpers
                 // treat a null element decides whether that throws.
@@ -82,11 +82,11 @@ namespace Ralnonor.DesktopTrader.TechnicalServices.ConfigurationManagement
         /// Wraps every load failure, including a null stream, so callers see one settings exception
         /// type with the cause kept as inner exception.
         /// </summary>
-        private static XElement TryLoad(Stream storge)
+        private static XElement TryLoad(Stream storage)
         {
             try
             {
-                return XElement.Load(storge);
+                return XElement.Load(storage);
             }
             catch (Exception e)
             {
@@ -147,9 +147,7 @@ namespace Ralnonor.DesktopTrader.TechnicalServices.ConfigurationManagement
             if (batchExecutionSettings != null)
             {
                 settings.BatchSize = batchExecutionSettings.ParseInt(BatchSizeName);
-                // The key string is spelled differently from the constant name; the file must use
-                // the string's spelling.
-                settings.WaitBeteenBathchesInMillSec = batchExecutionSettings.ParseInt(WaitBeteenBathechsInMillSecName);
+                settings.WaitBeteenBathchesInMillSec = batchExecutionSettings.ParseInt(WaitBeteenBathchesInMillSecName);
             }
 
 

@@ -50,9 +50,9 @@ namespace Ralnonor.DesktopTrader.TechnicalServices.ConfigurationManagement
 
         public BrokerSettings GetBrokerSettings(IConfigurationFileStorage configurationFileStorage)
         {
-            using (var storge = configurationFileStorage.Get(BrokerSettingsFileName))
+            using (var storage = configurationFileStorage.Get(BrokerSettingsFileName))
             {
-                var document = TryLoad(storge);
+                var document = TryLoad(storage);
                 
                 var brokerSettings = new BrokerSettings
                            {
@@ -90,11 +90,11 @@ namespace Ralnonor.DesktopTrader.TechnicalServices.ConfigurationManagement
             }
         }
 
-        private static XElement TryLoad(Stream storge)
+        private static XElement TryLoad(Stream storage)
         {
             try
             {
-                return XElement.Load(storge);
+                return XElement.Load(storage);
             }
             catch (Exception e)
             {
