@@ -35,7 +35,7 @@ namespace Ralnonor.DesktopTrader.Controls
         /// OnPopupOpened can be removed in OnPopupClosed.
         /// </summary>
         private readonly MouseButtonEventHandler m_mouseButtonEventHandler;
-        private ScrollBar m_scrolllBar;
+        private ScrollBar m_scrollBar;
         private Popup m_popup;
         private ListBox m_listBox;
         private TextBox m_textBox;
@@ -85,7 +85,7 @@ namespace Ralnonor.DesktopTrader.Controls
 
         /// <summary>
         /// Index of the list row that holds the value matching the scroll bar position;
-        /// OnScroolBarValueChange always sets it to the middle row.
+        /// OnScrollBarValueChange always sets it to the middle row.
         /// </summary>
         internal int IndexToBold
         {
@@ -258,7 +258,7 @@ namespace Ralnonor.DesktopTrader.Controls
             m_downButton = GetTemplateChild("PART_DownButton") as RepeatButton;
             m_popup = GetTemplateChild("PART_Popup") as Popup;
             m_listBox = GetTemplateChild("PART_ListBox") as ListBox;
-            m_scrolllBar = GetTemplateChild("PART_ScrollBar") as ScrollBar;
+            m_scrollBar = GetTemplateChild("PART_ScrollBar") as ScrollBar;
             m_mainGrid = GetTemplateChild("PART_Root") as Grid;
 
             // Only the first change in the batch is passed on; typing and single deletions produce
@@ -277,7 +277,7 @@ namespace Ralnonor.DesktopTrader.Controls
             // mouse event handled.
             m_textBox.AddHandler(PreviewMouseLeftButtonDownEvent, new MouseButtonEventHandler((s, e) => SelectivelyIgnoreMouseButton(e)), true);
             m_textBox.AddHandler(Mouse.MouseDownEvent, new MouseButtonEventHandler(HandleClickInTextBox), true);
-            m_scrolllBar.ValueChanged += (s, e) => OnScroolBarValueChange((int)e.NewValue);
+            m_scrollBar.ValueChanged += (s, e) => OnScrollBarValueChange((int)e.NewValue);
             m_listBox.SelectionChanged += (s, e) => OnListBoxSelectionChanged(e.AddedItems);
 
             InitScrollBar();
@@ -322,22 +322,22 @@ namespace Ralnonor.DesktopTrader.Controls
                 case Key.Up:
                     // The scroll bar runs in reverse, with Maximum standing for MinValue, so
                     // subtracting from it moves the list toward larger amounts.
-                    m_scrolllBar.Value -= 1d;
+                    m_scrollBar.Value -= 1d;
                     m_listBox.SelectedIndex = IndexToBold;
                     break;
 
                 case Key.Down:
-                    m_scrolllBar.Value += 1d;
+                    m_scrollBar.Value += 1d;
                     m_listBox.SelectedIndex = IndexToBold;
                     break;
 
                 case Key.PageUp:
-                    m_scrolllBar.Value -= 2d;
+                    m_scrollBar.Value -= 2d;
                     m_listBox.SelectedIndex = IndexToBold;
                     break;
 
                 case Key.PageDown:
-                    m_scrolllBar.Value += 2d;
+                    m_scrollBar.Value += 2d;
                     m_listBox.SelectedIndex = IndexToBold;
                     break;
             }
@@ -378,17 +378,17 @@ namespace Ralnonor.DesktopTrader.Controls
         /// </summary>
         private void CalcScrollBarPosition()
         {
-            if (m_scrolllBar == null)
+            if (m_scrollBar == null)
                 return;
             if (Value <= MinValue)
             {
-                m_scrolllBar.Value = m_scrolllBar.Maximum;
+                m_scrollBar.Value = m_scrollBar.Maximum;
                 return;
             }
 
             if (Value >= MaxValue)
             {
-                m_scrolllBar.Value = m_scrolllBar.Minimum;
+                m_scrollBar.Value = m_scrollBar.Minimum;
                 return;
             }
 
@@ -397,7 +397,7 @@ namespace Ralnonor.DesktopTrader.Controls
             // row for the nearer lower step.
             if (rest % 1 != 0)
                 rest++;
-            m_scrolllBar.Value = m_scrolllBar.Maximum - (double)decimal.Truncate(rest);
+            m_scrollBar.Value = m_scrollBar.Maximum - (double)decimal.Truncate(rest);
         }
 
         private void MainWindowMouseDownEvent(object sender, MouseButtonEventArgs e)
@@ -410,34 +410,34 @@ namespace Ralnonor.DesktopTrader.Controls
         private void OnMouseWheel(bool isUp)
         {
             if (isUp)
-                m_scrolllBar.Value += 1;
+                m_scrollBar.Value += 1;
             else
-                m_scrolllBar.Value -= 1;
+                m_scrollBar.Value -= 1;
         }
 
         /// <summary>
         /// The scroll bar counts whole steps between MinValue and MaxValue, and the list is rebuilt
-        /// with at most MaxItemsToDisplay empty rows that OnScroolBarValueChange then fills.
+        /// with at most MaxItemsToDisplay empty rows that OnScrollBarValueChange then fills.
         /// </summary>
         private void InitScrollBar()
         {
-            if (m_scrolllBar == null)
+            if (m_scrollBar == null)
                 return;
-            m_scrolllBar.Minimum = 0;
+            m_scrollBar.Minimum = 0;
             try
             {
                 // With the default MaxValue of decimal.MaxValue the step count does not fit into
                 // an int and the cast throws, so the catch caps the range at int.MaxValue.
-                m_scrolllBar.Maximum = (double)(int)((MaxValue - MinValue) / Step);
+                m_scrollBar.Maximum = (double)(int)((MaxValue - MinValue) / Step);
             }
             catch
             {
-                m_scrolllBar.Maximum = int.MaxValue;
+                m_scrollBar.Maximum = int.MaxValue;
             }
             m_listBoxSource = new ObservableCollection<string>();
             // When the range is shorter than the list, one row per step is shown, e.g. Maximum 2
             // gives 3 rows.
-            int maxItems = m_scrolllBar.Maximum >= MaxItemsToDisplay - 1 ? MaxItemsToDisplay : (int)m_scrolllBar.Maximum + 1;
+            int maxItems = m_scrollBar.Maximum >= MaxItemsToDisplay - 1 ? MaxItemsToDisplay : (int)m_scrollBar.Maximum + 1;
             for (int index = 0; index < maxItems; index++)
             {
                 m_listBoxSource.Add(string.Empty);
@@ -445,43 +445,43 @@ namespace Ralnonor.DesktopTrader.Controls
 
             m_listBox.ItemsSource = m_listBoxSource;
             CalcScrollBarPosition();
-            OnScroolBarValueChange((int)m_scrolllBar.Value);
+            OnScrollBarValueChange((int)m_scrollBar.Value);
         }
 
-        private void OnScroolBarValueChange(int newValue)
+        private void OnScrollBarValueChange(int newValue)
         {
             // Converts the reversed position back into a step count from MinValue, e.g. Maximum
             // 100 and position 97 gives 3 steps.
-            newValue = (int)m_scrolllBar.Maximum - newValue;
+            newValue = (int)m_scrollBar.Maximum - newValue;
             decimal firstItemInListBox = MinValue + newValue * Step;
 
-            var intemsCount = m_listBoxSource.Count;
-            int middle = intemsCount/2;
-            var numersToAssign = new List<decimal?>(intemsCount);
-            for(int i =0 ;i< intemsCount ;i++)
+            var itemsCount = m_listBoxSource.Count;
+            int middle = itemsCount/2;
+            var numbersToAssign = new List<decimal?>(itemsCount);
+            for(int i =0 ;i< itemsCount ;i++)
             {
-                numersToAssign.Add(0);
+                numbersToAssign.Add(0);
             }
             // The current value sits in the middle row; rows above it are larger and rows below it
             // smaller, one Step apart.
-            numersToAssign[middle] = firstItemInListBox;
+            numbersToAssign[middle] = firstItemInListBox;
             for (int i = middle - 1; i >= 0; i--)
             {
-                numersToAssign[i] = firstItemInListBox + Step*(middle - i);
+                numbersToAssign[i] = firstItemInListBox + Step*(middle - i);
             }
-            for (int i = middle + 1; i <intemsCount; i++)
+            for (int i = middle + 1; i <itemsCount; i++)
             {
-                numersToAssign[i] = firstItemInListBox - Step*(i - middle);
+                numbersToAssign[i] = firstItemInListBox - Step*(i - middle);
             }
             for (int i = 0; i < m_listBoxSource.Count; i++)
             {
-                if (numersToAssign[i] > MaxValue || numersToAssign[i] < MinValue)
-                    numersToAssign[i] = null;
+                if (numbersToAssign[i] > MaxValue || numbersToAssign[i] < MinValue)
+                    numbersToAssign[i] = null;
             }
 
-            for (int i = 0; i < intemsCount; i++)
+            for (int i = 0; i < itemsCount; i++)
             {
-                m_listBoxSource[i] = numersToAssign[i].HasValue ? numersToAssign[i].Value.ToString(m_listItemStringFormat) : string.Empty;
+                m_listBoxSource[i] = numbersToAssign[i].HasValue ? numbersToAssign[i].Value.ToString(m_listItemStringFormat) : string.Empty;
             }
 
             IndexToBold = middle;
@@ -628,12 +628,12 @@ namespace Ralnonor.DesktopTrader.Controls
 
             var newNumberAsString = m_textBox.Text;
             var endsWithDecimal = newNumberAsString.EndsWith(decimalSeparator);
-            int numberOfAfferDecimals = 0;
+            int numberOfDecimals = 0;
             newNumberAsString = newNumberAsString.Replace(numberGroupSeparator.ToString(), string.Empty);
             if (endsWithDecimal)
                 newNumberAsString = newNumberAsString.Remove(newNumberAsString.Length - 1);
             if (!endsWithDecimal && newNumberAsString.Contains(decimalSeparator))
-                numberOfAfferDecimals = newNumberAsString.Split(decimalSeparator.First()).Last().Length;
+                numberOfDecimals = newNumberAsString.Split(decimalSeparator.First()).Last().Length;
             decimal result;
             if (!decimal.TryParse(newNumberAsString, out result))
             {
@@ -651,18 +651,18 @@ namespace Ralnonor.DesktopTrader.Controls
                 return;
             }
 
-            string newValueAfterForamted = result.ToString(string.Format("N{0}", numberOfAfferDecimals), m_numberFormatInfo);
+            string newValueAfterFormatted = result.ToString(string.Format("N{0}", numberOfDecimals), m_numberFormatInfo);
             // The caret is worked out before the text is replaced, since writing Text moves the
             // caret.
-            var cursorPosition = CulcStratSelected(m_oldValueInString, m_textBox.Text, newValueAfterForamted, textChange);
-            m_oldValueInString = newValueAfterForamted;
-            m_textBox.Text = newValueAfterForamted;
+            var cursorPosition = CalcSelectionStart(m_oldValueInString, m_textBox.Text, newValueAfterFormatted, textChange);
+            m_oldValueInString = newValueAfterFormatted;
+            m_textBox.Text = newValueAfterFormatted;
             m_textBox.SelectionStart = cursorPosition;
             Value = result;
-            CheakValidation();
+            CheckValidation();
         }
 
-        private void CheakValidation()
+        private void CheckValidation()
         {
             // Valid only within the range and on a whole step from MinValue.
             if (Value >= MinValue && Value <= MaxValue && (Value - MinValue)%Step == 0)
@@ -685,17 +685,17 @@ namespace Ralnonor.DesktopTrader.Controls
         /// E.g. typing "5" at the front of "1,234" gives "51,234": one digit precedes the caret
         /// before the edit, two after it, so the caret lands at 2.
         /// </summary>
-        private int CulcStratSelected(string oldValue, string newValueBeforForamted, string newValueAfterForamted, TextChange textChange)
+        private int CalcSelectionStart(string oldValue, string newValueBeforeFormatted, string newValueAfterFormatted, TextChange textChange)
         {
             char numberGroupSeparator = m_numberFormatInfo.NumberGroupSeparator.First();
             if (string.IsNullOrEmpty(oldValue))
             {
-                return newValueAfterForamted.Length;
+                return newValueAfterFormatted.Length;
             }
 
             if (textChange.Offset == oldValue.Length)
             {
-                return newValueAfterForamted.Length;
+                return newValueAfterFormatted.Length;
             }
 
             int olderDigitsLen = textChange.Offset;
@@ -714,21 +714,21 @@ namespace Ralnonor.DesktopTrader.Controls
 
             for (int i = 0; i < textChange.AddedLength; i++)
             {
-                if (newValueBeforForamted[textChange.Offset + i] == numberGroupSeparator)
+                if (newValueBeforeFormatted[textChange.Offset + i] == numberGroupSeparator)
                 {
                     olderDigitsLen--;
                 }
             }
             int newCursorPosition = 0;
-            if (olderDigitsLen > newValueAfterForamted.Length)
+            if (olderDigitsLen > newValueAfterFormatted.Length)
             {
-                return newValueAfterForamted.Length;
+                return newValueAfterFormatted.Length;
             }
 
             for (int i = 0; i < olderDigitsLen; i++)
             {
                 newCursorPosition++;
-                if (newValueAfterForamted[i] == numberGroupSeparator)
+                if (newValueAfterFormatted[i] == numberGroupSeparator)
                 {
                     // Separators do not count as digits, so each one passed extends the walk by
                     // one position.

@@ -79,7 +79,7 @@ namespace Ralnonor.DesktopTrader.Controls {
                 }
             }
 
-            ResetTagetIndex();
+            ResetTargetIndex();
         }
 
         internal int TargetIndex { get; private set; }
@@ -104,7 +104,7 @@ namespace Ralnonor.DesktopTrader.Controls {
             return Children.Count;
         }
 
-        internal void ResetTagetIndex() {
+        internal void ResetTargetIndex() {
             TargetIndex = -1;
         }
 
