@@ -428,7 +428,7 @@ namespace Ralnonor.DesktopTrader.Controls
             {
                 // With the default MaxValue of decimal.MaxValue the step count does not fit into
                 // an int and the cast throws, so the catch caps the range at int.MaxValue.
-                m_scrollBar.Maximum = (double)(int)((MaxValue - MinValue) / Step);
+                m_scrollBar.Maximum = (int)((MaxValue - MinValue) / Step);
             }
             catch
             {
