@@ -26,7 +26,7 @@ namespace Quotas
 				// Zero, negatives and short.MaxValue (32767, the only short that passes the >=
 				// test) all count as "no limit". For example, Limit = 0 stores 0 but HasLimit then
 				// reports false.
-				if (LimitValue <= 0 || (int)LimitValue >= 32767)
+				if (LimitValue <= 0 || LimitValue >= short.MaxValue)
 				{
 					// The mask lists every bit except LimitSet, so this clears only LimitSet and
 					// leaves all other state untouched. The value is still stored above; only the
@@ -70,12 +70,12 @@ namespace Quotas
 				// The subtraction is done in int and then narrowed to short, and a negative result
 				// is clamped to zero. For example, Limit 100 with Used 130 gives -30, so Remaining
 				// returns 0.
-				short num = (short)(Limit - Used);
-				if (num < 0)
+				short remaining = (short)(Limit - Used);
+				if (remaining < 0)
 				{
-					num = 0;
+					remaining = 0;
 				}
-				return num;
+				return remaining;
 			}
 		}
 
@@ -83,7 +83,7 @@ namespace Quotas
 		{
 			get
 			{
-				bool state = Refresh();
+				Refresh();
 				// HasLimit reads only the flag. A stored Limit of 0 or 32767 still reports false.
 				return (StateFlags & StateBits.LimitSet) != 0;
 			}
@@ -93,7 +93,7 @@ namespace Quotas
 		{
 			get
 			{
-				bool state = Refresh();
+				Refresh();
 				return CeilingValue;
 			}
 			set
@@ -178,12 +178,12 @@ namespace Quotas
 			{
 				// The result is clamped at zero in the same way as Remaining. For example, Minimum
 				// 10 with MinimumUsed 4 gives 6.
-				short num = (short)(Minimum - MinimumUsed);
-				if (num < 0)
+				short remaining = (short)(Minimum - MinimumUsed);
+				if (remaining < 0)
 				{
-					num = 0;
+					remaining = 0;
 				}
-				return num;
+				return remaining;
 			}
 		}
 
@@ -200,7 +200,7 @@ namespace Quotas
 		{
 			get
 			{
-				bool state = Refresh();
+				Refresh();
 				return PeakValue;
 			}
 			set
@@ -226,7 +226,7 @@ namespace Quotas
 		{
 			get
 			{
-				bool state = Refresh();
+				Refresh();
 				if ((StateFlags & StateBits.UsageTracked) != 0)
 				{
 					return (short)Usage.PeakUsed;
@@ -248,12 +248,12 @@ namespace Quotas
 			get
 			{
 				// The result is clamped at zero in the same way as Remaining.
-				short num = (short)(Peak - PeakUsed);
-				if (num < 0)
+				short remaining = (short)(Peak - PeakUsed);
+				if (remaining < 0)
 				{
-					num = 0;
+					remaining = 0;
 				}
-				return num;
+				return remaining;
 			}
 		}
 
@@ -261,7 +261,7 @@ namespace Quotas
 		{
 			get
 			{
-				bool state = Refresh();
+				Refresh();
 				return (StateFlags & StateBits.PeakSet) != 0;
 			}
 		}
@@ -270,7 +270,7 @@ namespace Quotas
 		{
 			get
 			{
-				bool state = Refresh();
+				Refresh();
 				return WindowValue;
 			}
 			set
@@ -296,7 +296,7 @@ namespace Quotas
 		{
 			get
 			{
-				bool state = Refresh();
+				Refresh();
 				if ((StateFlags & StateBits.UsageTracked) != 0)
 				{
 					return (short)Usage.WindowUsed;
@@ -319,12 +319,12 @@ namespace Quotas
 			{
 				// The result is clamped at zero in the same way as Remaining. If usage is not
 				// tracked, WindowUsed is 0 and this returns Window itself.
-				short num = (short)(Window - WindowUsed);
-				if (num < 0)
+				short remaining = (short)(Window - WindowUsed);
+				if (remaining < 0)
 				{
-					num = 0;
+					remaining = 0;
 				}
-				return num;
+				return remaining;
 			}
 		}
 
@@ -332,7 +332,7 @@ namespace Quotas
 		{
 			get
 			{
-				bool state = Refresh();
+				Refresh();
 				return (StateFlags & StateBits.WindowSet) != 0;
 			}
 		}
